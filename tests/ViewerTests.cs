@@ -71,6 +71,11 @@ public class ViewerTests {
 	}
 
 	[Fact]
+	public void RecolouringOvaladosSixthFrameSetsTwoSlotsOfChild36() {
+		Assert.Equal (new[] { "Ovalado: 35 36[0]=red 36[1]=red" }, Gaze ("12 nextGlassOvalado", "2 changeMaterialOvalado red"));
+	}
+
+	[Fact]
 	public void TintingTheLensesSetsTheSlotsOrRenderersOfItsRow() {
 		Assert.Equal (new[] { "Redondo: 20 21[3]=blue" }, Gaze ("4 nextGlassRedondo", "2 changeFiltrolRedondo blue"));
 		Assert.Equal (new[] { "Ovalado: 1 3[0]=blue", "Redondo: 20 21[3]=blue" }, Gaze ("2 nextGlassOvalado", "2 changeFiltroOvalado blue"));
