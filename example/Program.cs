@@ -15,8 +15,8 @@ for (string line; (line = Console.ReadLine ()) != null;) {
 }
 
 public class Engine {
-	public const float FrameTime = 0.25f;
-	public static readonly string[] Parents = {"Ovalado", "Redondo", "Cuadrado", "Alargado", "Diamante", "ContOvalado", "ContRedondo", "ContCuadrado", "ContAlargado", "ContDiamante"};
+	private const float FrameTime = 0.25f;
+	private static readonly string[] Parents = {"Ovalado", "Redondo", "Cuadrado", "Alargado", "Diamante", "ContOvalado", "ContRedondo", "ContCuadrado", "ContAlargado", "ContDiamante"};
 	private readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject> ();
 	private readonly Dictionary<string, test> buttons = new Dictionary<string, test> ();
 
