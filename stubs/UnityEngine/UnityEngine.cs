@@ -56,17 +56,11 @@ namespace UnityEngine {
 	}
 
 	public class Transform : Component {
-		private Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform> ();
 
-		// Setting the parent moves this transform to the end of the new parent's children.
+		// Setting the parent puts this transform last among the parent's children.
 		public Transform parent {
-			get { return parentTransform; }
-			set {
-				parentTransform?.children.Remove (this);
-				parentTransform = value;
-				parentTransform?.children.Add (this);
-			}
+			set { value.children.Add (this); }
 		}
 	}
 
