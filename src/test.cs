@@ -64,7 +64,7 @@ public class test : MonoBehaviour {
 	/// </summary>
 	private int[,] marcosDiamante = {{1,2,0,1},{0,24,-1,-1},{0,50,-1,-1},{0,62,64,-1},{0,66,-1,-1},{0,69,71,-1}};
 	private int[,] marcosAlargado = {{1,2,0,1,-1,-1,-1},{1,4,0,1,-1,-1,-1},{1,6,0,1,2,-1,-1},{1,8,0,1,2,-1,-1},{1,10,0,1,3,5,6},{0,13,14,-1,-1,-1,-1},{0,20,21,24,25,-1,-1}};
-	private int[,] marcosCuadrado = {{0,19,22,48},{0,48,-1,-1},{0,60,62,-1},{0,64,-1,-1}};
+	private int[,] marcosCuadrado = {{0,19,22,-1},{0,48,-1,-1},{0,60,62,-1},{0,64,-1,-1}};
 	private int[,] marcosRedondo = {{0,2,4,5,-1,-1,-1},{1,21,0,1,2,-1,-1},{1,23,0,1,3,5,6},{0,27,28,31,32,-1,-1}};
 	private int[,] marcosOvalado = {{0,2,4,-1,-1,-1,-1},{0,6,-1,-1,-1,-1,-1},{0,10,13,-1,-1,-1,-1},{1,15,0,1,-1,-1,-1},{0,17,19,20,-1,-1,-1},{1,36,0,1,-1,-1,-1},{0,38,40,-1,-1,-1,-1},{1,42,0,1,2,-1,-1},{1,44,0,1,2,-1,-1},{1,46,0,1,3,5,6},{0,49,50,-1,-1,-1,-1},{0,68,71,74,-1,-1,-1},{0,93,-1,-1,-1,-1,-1},{0,100,-1,-1,-1,-1,-1}};
 	/// <summary>
@@ -579,7 +579,7 @@ public class test : MonoBehaviour {
 
 	/// <summary>
 	/// Rows follow itemsCuadrado order. Each row of marcosCuadrado is single-material, so column 1
-	/// onward lists renderers. Row 0, {0,19,22,48}, sets three renderers.
+	/// onward lists renderers. Row 0, {0,19,22,-1}, sets two renderers.
 	/// </summary>
 	public void changeMaterialCuadrado(Material m) {
 		Material[] mList;

@@ -76,6 +76,11 @@ public class ViewerTests {
 	}
 
 	[Fact]
+	public void RecolouringCuadradosFirstFrameLeavesTheSecondModelAlone() {
+		Assert.Equal (new[] { "Cuadrado: 31 19[0]=red 22[0]=red" }, Gaze ("2 nextGlassCuadrado", "2 changeMaterialCuadrado red", "2 nextGlassCuadrado"));
+	}
+
+	[Fact]
 	public void TintingTheLensesSetsTheSlotsOrRenderersOfItsRow() {
 		Assert.Equal (new[] { "Redondo: 20 21[3]=blue" }, Gaze ("4 nextGlassRedondo", "2 changeFiltrolRedondo blue"));
 		Assert.Equal (new[] { "Ovalado: 1 3[0]=blue", "Redondo: 20 21[3]=blue" }, Gaze ("2 nextGlassOvalado", "2 changeFiltroOvalado blue"));
