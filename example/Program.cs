@@ -1,5 +1,5 @@
-// The start: does the engine's part for src/test.cs through the stand-in engine. It lays out the
-// scene, makes the buttons, and gazes at the button each line of standard input names.
+// Does the engine's part for src/test.cs through the stand-in engine: lays out the scene, makes
+// the buttons, and gazes at the button each line of standard input names.
 using System;
 using System.Collections.Generic;
 using System.Linq;
