@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // Each test runs test.cs in the example's scene, pressing buttons by gazing at them as the example does.
@@ -7,7 +8,7 @@ public class ViewerTests {
 	private string[] Gaze(params string[] lines) {
 		foreach (string line in lines)
 			Assert.True (engine.Gaze (line));
-		return System.Linq.Enumerable.ToArray (engine.Shown ());
+		return engine.Shown ().ToArray ();
 	}
 
 	[Fact]
